@@ -31,6 +31,8 @@ namespace QUANONEX.Scanner.Install
                 };
                 p.Start();
                 p.StandardInput.WriteLine("exit");
+                p.WaitForExit();
+                if (p.ExitCode != 0) throw new System.Configuration.Install.InstallException($"reg.exe {s}exited with {p.ExitCode}");
                 p.Close();
             }
 
